@@ -1,0 +1,4 @@
+namespace Poly2Tri
+{
+    public enum Orientation { CW, CCW, Collinear }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class playAudioSfx : MonoBehaviour 
+{
+	void PlayAudio(AudioClip sfx)
+	{
+		audio.clip = sfx;
+		audio.Play();
+	}
+}

@@ -1,0 +1,83 @@
+using UnityEngine;
+using System.Collections;
+
+[RequireComponent(typeof(AudioSource))]
+public class playSoundScene02 : MonoBehaviour 
+{
+
+	public AudioClip NorwegianSceneXx_1;
+	public AudioClip NorwegianSceneXx_2;
+
+	public AudioClip NorthsamiSceneXx_1;
+	public AudioClip NorthsamiSceneXx_2;
+	
+	public AudioClip LulesamiSceneXx_1;
+	public AudioClip LulesamiSceneXx_2;
+	
+	public AudioClip SouthsamiSceneXx_1;
+	public AudioClip SouthsamiSceneXx_2;
+
+	public Animator myAnimator;
+	public Animator myCamAnimator;
+	public string myCamAnimation1;
+	public string myCamAnimation2;
+	
+	public Animator fatherAnimator;
+	public string FatherAnimation1;
+	
+	public Animator motherAnimator;
+	public string MotherAnimation1;
+	
+	public Animator jorgenAnimator;
+	public string JorgenAnimation1;
+	
+	public Animator ristenAnimator;
+	public string RistenAnimation1;
+	
+	public Animator ailuAnimator;
+	public string AiluAnimation1;
+	
+	public Animator nasteAnimator;
+	public string NasteAnimation1;
+	
+	void Start () 
+	{
+		GetComponent<AudioSource>().loop = false;
+		StartCoroutine(playEngineSound());
+	}
+	
+	IEnumerator playEngineSound()
+	{
+		if(UIManagerScript.languageFlag == "norwegian"){audio.clip = NorwegianSceneXx_1;}
+    	else if(UIManagerScript.languageFlag == "northsami"){audio.clip = NorthsamiSceneXx_1;}
+    	else if(UIManagerScript.languageFlag == "lulesami"){audio.clip = LulesamiSceneXx_1;}
+    	else if(UIManagerScript.languageFlag == "southsami"){audio.clip = SouthsamiSceneXx_1;}
+    	audio.Play();
+    	myCamAnimator.Play(myCamAnimation1);
+    	
+    	jorgenAnimator.Play(JorgenAnimation1);
+    	
+    	ristenAnimator.Play(RistenAnimation1);
+    	
+    	ailuAnimator.Play(AiluAnimation1);
+    	
+    	nasteAnimator.Play(NasteAnimation1);
+    	
+    	fatherAnimator.Play(FatherAnimation1);
+    	
+    	yield return new WaitForSeconds(audio.clip.length + 1);
+
+ 		if(UIManagerScript.languageFlag == "norwegian"){audio.clip = NorwegianSceneXx_2;}
+    	else if(UIManagerScript.languageFlag == "northsami"){audio.clip = NorthsamiSceneXx_2;}
+    	else if(UIManagerScript.languageFlag == "lulesami"){audio.clip = LulesamiSceneXx_2;}
+    	else if(UIManagerScript.languageFlag == "southsami"){audio.clip = SouthsamiSceneXx_2;}
+    	audio.Play();
+    	myCamAnimator.Play(myCamAnimation2);
+    	
+    	motherAnimator.Play(MotherAnimation1);
+    	
+    	yield return new WaitForSeconds(audio.clip.length);
+
+ 		myAnimator.Play("buttonForwardBlinkAnimation");
+	}
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+using System.Collections;
+
+
+[RequireComponent(typeof(AudioSource))]
+public class playSoundScene05 : MonoBehaviour 
+{
+
+	public AudioClip NorwegianSceneXx_1;
+
+	public AudioClip NorthsamiSceneXx_1;
+	
+	public AudioClip LulesamiSceneXx_1;
+	
+	public AudioClip SouthsamiSceneXx_1;
+
+	public Animator myAnimator;
+	
+	public Animator motherAnimator;
+	public string MotherAnimation1;
+	
+	public Animator myCamAnimator;
+	public string myCamAnimation1;
+	
+	void Start () 
+	{
+		GetComponent<AudioSource>().loop = false;
+		StartCoroutine(playEngineSound());
+	}
+	
+	IEnumerator playEngineSound()
+	{
+		if(UIManagerScript.languageFlag == "norwegian"){audio.clip = NorwegianSceneXx_1;}
+    	else if(UIManagerScript.languageFlag == "northsami"){audio.clip = NorthsamiSceneXx_1;}
+    	else if(UIManagerScript.languageFlag == "lulesami"){audio.clip = LulesamiSceneXx_1;}
+    	else if(UIManagerScript.languageFlag == "southsami"){audio.clip = SouthsamiSceneXx_1;}
+    	audio.Play();
+    	
+    	myCamAnimator.Play(myCamAnimation1);
+    	
+    	motherAnimator.Play(MotherAnimation1);
+    	
+    	yield return new WaitForSeconds(audio.clip.length);
+
+ 		myAnimator.Play("buttonForwardBlinkAnimation");
+	}
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+using System.Collections;
+
+[RequireComponent(typeof(AudioSource))]
+public class playSoundScene32 : MonoBehaviour{
+	
+	public AudioClip NorwegianSceneXx_1;
+	public AudioClip NorthsamiSceneXx_1;
+	public AudioClip LulesamiSceneXx_1;
+	public AudioClip SouthsamiSceneXx_1;
+	
+	public Animator myAnimator;
+	public Animator nasteAnimator;
+	public string NasteAnimation1;
+	
+    // Use this for initialization
+    void Start(){
+		GetComponent<AudioSource>().loop = false;
+		StartCoroutine(playEngineSound());
+	}
+	
+	IEnumerator playEngineSound() {	
+		if(UIManagerScript.languageFlag == "norwegian"){		//Next and Felt are entering the scene
+			audio.clip = NorwegianSceneXx_1;
+		}else{ if(UIManagerScript.languageFlag == "northsami"){
+			audio.clip = NorthsamiSceneXx_1;
+		}else{ if(UIManagerScript.languageFlag == "lulesami"){
+			audio.clip = LulesamiSceneXx_1;
+		}else{ if(UIManagerScript.languageFlag == "southsami"){
+			audio.clip = SouthsamiSceneXx_1;
+		}}}}	
+		
+			audio.Play();
+			nasteAnimator.Play(NasteAnimation1);
+			yield return new WaitForSeconds(audio.clip.length);
+			myAnimator.Play("buttonForwardBlinkAnimation");
+	}
+}

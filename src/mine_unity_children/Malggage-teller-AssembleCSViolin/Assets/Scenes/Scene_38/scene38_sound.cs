@@ -1,0 +1,45 @@
+using UnityEngine;
+using System.Collections;
+
+[RequireComponent(typeof(AudioSource))]
+public class playSoundScene38 : MonoBehaviour{
+	
+	public AudioClip NorwegianSceneXx_1;
+	public AudioClip NorthsamiSceneXx_1;
+	public AudioClip LulesamiSceneXx_1;
+	public AudioClip SouthsamiSceneXx_1;
+	
+	public Animator myAnimator;
+	public Animator nasteAnimator;
+	public string NasteAnimation1;					//Next is speaking to the mother and father
+	
+	public Animator motherAnimator;
+	public string MotherAnimation1;					//The mother is speaking to Jorgen
+	public Animator fatherAnimator;
+	public string FatherAnimation1;					//The father is speaking to Jorgen
+	
+    // Use this for initialization
+    void Start(){
+		GetComponent<AudioSource>().loop = false;
+		StartCoroutine(playEngineSound());
+	}
+	
+	IEnumerator playEngineSound() {	
+		if(UIManagerScript.languageFlag == "norwegian"){		
+			audio.clip = NorwegianSceneXx_1;
+		}else{ if(UIManagerScript.languageFlag == "northsami"){
+			audio.clip = NorthsamiSceneXx_1;
+		}else{ if(UIManagerScript.languageFlag == "lulesami"){
+			audio.clip = LulesamiSceneXx_1;
+		}else{ if(UIManagerScript.languageFlag == "southsami"){
+			audio.clip = SouthsamiSceneXx_1;
+		}}}}	
+		
+			audio.Play();
+			nasteAnimator.Play(NasteAnimation1);		
+			motherAnimator.Play(MotherAnimation1);
+			fatherAnimator.Play(FatherAnimation1);
+			yield return new WaitForSeconds(audio.clip.length);
+			myAnimator.Play("buttonForwardBlinkAnimation");
+	}
+}

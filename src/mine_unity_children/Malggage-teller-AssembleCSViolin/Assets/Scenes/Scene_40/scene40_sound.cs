@@ -1,0 +1,38 @@
+using UnityEngine;
+using System.Collections;
+
+[RequireComponent(typeof(AudioSource))]
+public class playSoundScene40 : MonoBehaviour{
+	
+	public AudioClip NorwegianSceneXx_1;
+	public AudioClip NorthsamiSceneXx_1;
+	public AudioClip LulesamiSceneXx_1;
+	public AudioClip SouthsamiSceneXx_1;
+	
+	public Animator myAnimator;
+	public Animator ailuAnimator;
+	public string AiluAnimation1;					//Ailu is meeting Jorgen
+	
+    // Use this for initialization
+    void Start(){
+		GetComponent<AudioSource>().loop = false;
+		StartCoroutine(playEngineSound());
+	}
+	
+	IEnumerator playEngineSound() {	
+		if(UIManagerScript.languageFlag == "norwegian"){		
+			audio.clip = NorwegianSceneXx_1;
+		}else{ if(UIManagerScript.languageFlag == "northsami"){
+			audio.clip = NorthsamiSceneXx_1;
+		}else{ if(UIManagerScript.languageFlag == "lulesami"){
+			audio.clip = LulesamiSceneXx_1;
+		}else{ if(UIManagerScript.languageFlag == "southsami"){
+			audio.clip = SouthsamiSceneXx_1;
+		}}}}	
+		
+			audio.Play();
+			ailuAnimator.Play(AiluAnimation1);
+			yield return new WaitForSeconds(audio.clip.length);
+			myAnimator.Play("buttonForwardBlinkAnimation");
+	}
+}
