@@ -1,0 +1,114 @@
+// The host's part for the tests: builds a scene's objects as the scene would hold them, runs frames,
+// taps objects through the stand-in's click, and notes which clips each watched AudioSource played.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class Host
+{
+    public static readonly List<string> Played = new List<string>();
+    private static readonly List<AudioSource> watched = new List<AudioSource>();
+    private static readonly Dictionary<AudioSource, AudioClip> heard = new Dictionary<AudioSource, AudioClip>();
+
+    // Loads the level (which empties the scene), resets the game clock's speed and sets the language.
+    public static void NewScene(string level, string language = "northsami")
+    {
+        Application.LoadLevel(level);
+        Time.timeScale = 1;
+        Input.SetMouseButton(0, false);
+        Input.SetTouches();
+        Application.RunFrame(0.01f);
+        Played.Clear();
+        watched.Clear();
+        heard.Clear();
+        UIManagerScript.languageFlag = language;
+        GameObject camera = new GameObject("Main Camera") { tag = "MainCamera" };
+        camera.AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+    }
+
+    public static AudioClip Clip(string name, float seconds = 1)
+    {
+        return AudioClip.Create(name, (int)(seconds * 100), 1, 100, false, false);
+    }
+
+    public static GameObject Make(string name, params Type[] components)
+    {
+        GameObject o = new GameObject(name);
+        foreach (Type type in components) o.AddComponent(type);
+        return o;
+    }
+
+    // An object that a tap can hit: a collider, at its own place on the x/y plane.
+    public static GameObject Tappable(string name, float x, params Type[] components)
+    {
+        GameObject o = Make(name, components);
+        if (!o.GetComponent<Collider>() && !o.GetComponent<Collider2D>()) o.AddComponent<BoxCollider>();
+        o.transform.position = new Vector3(x, 0, 0);
+        return o;
+    }
+
+    // SoundEvents with playSoundEvent and its clips SoundEvent1 to SoundEvent8.
+    public static GameObject SoundEvents(string name = "SoundEvents")
+    {
+        GameObject o = Make(name, typeof(AudioSource));
+        Watch(o.GetComponent<AudioSource>());
+        playSoundEvent events = o.AddComponent<playSoundEvent>();
+        foreach (System.Reflection.FieldInfo field in typeof(playSoundEvent).GetFields())
+            field.SetValue(events, Clip(field.Name));
+        return o;
+    }
+
+    public static ParticleSystem Nordlys(string name = "NordlysSystem")
+    {
+        return Make(name, typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+    }
+
+    public static void Watch(AudioSource source)
+    {
+        watched.Add(source);
+    }
+
+    public static void Run(float seconds, float frame = 0.1f)
+    {
+        for (float t = 0; t < seconds - 1e-4f; t += frame)
+        {
+            Application.RunFrame(frame);
+            foreach (AudioSource source in watched)
+            {
+                AudioClip last;
+                heard.TryGetValue(source, out last);
+                AudioClip now = source && source.isPlaying ? source.clip : null;
+                if (now && !ReferenceEquals(now, last)) Played.Add(now.name);
+                heard[source] = now;
+            }
+        }
+    }
+
+    // Presses and lets go of the mouse over the object, one frame each, as a child's tap.
+    public static void Tap(GameObject target)
+    {
+        Input.mousePosition = target.transform.position;
+        Input.SetMouseButton(0, true);
+        Run(0.1f);
+        Input.SetMouseButton(0, false);
+        Run(0.1f);
+    }
+
+    public static bool Plays(this Animator animator, string state)
+    {
+        return animator.GetCurrentAnimatorStateInfo(0).IsName(state);
+    }
+
+    public static bool Plays(this GameObject o, string state)
+    {
+        return o.GetComponent<Animator>().Plays(state);
+    }
+
+    public static bool Blinks(GameObject button)
+    {
+        return button.Plays("buttonForwardBlinkAnimation");
+    }
+}
