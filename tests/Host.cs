@@ -10,18 +10,22 @@ using Xunit;
 static class Host
 {
     public static readonly List<string> Played = new List<string>();
+    public static readonly Dictionary<string, GameObject> Made = new Dictionary<string, GameObject>();
+    private static readonly System.IO.StringWriter errors = new System.IO.StringWriter();
     private static readonly List<AudioSource> watched = new List<AudioSource>();
     private static readonly Dictionary<AudioSource, AudioClip> heard = new Dictionary<AudioSource, AudioClip>();
 
     // Loads the level (which empties the scene), resets the game clock's speed and sets the language.
     public static void NewScene(string level, string language = "northsami")
     {
+        Console.SetError(errors);
         Application.LoadLevel(level);
         Time.timeScale = 1;
         Input.SetMouseButton(0, false);
         Input.SetTouches();
         Application.RunFrame(0.01f);
         Played.Clear();
+        Made.Clear();
         watched.Clear();
         heard.Clear();
         UIManagerScript.languageFlag = language;
@@ -37,6 +41,7 @@ static class Host
     public static GameObject Make(string name, params Type[] components)
     {
         GameObject o = new GameObject(name);
+        Made[name] = o;
         foreach (Type type in components) o.AddComponent(type);
         return o;
     }
@@ -85,6 +90,9 @@ static class Host
                 heard[source] = now;
             }
         }
+        string logged = errors.ToString();
+        errors.GetStringBuilder().Clear();
+        Assert.True(logged == "", "a script failed: " + logged);
     }
 
     // Presses and lets go of the mouse over the object, one frame each, as a child's tap.

@@ -34,3 +34,25 @@ public class TitleSceneTests
         Assert.True(Host.Blinks(button));
     }
 }
+
+public class MovingBetweenScenesTests
+{
+    [Fact]
+    public void ForwardBackAndEndLoadTheirLevels()
+    {
+        Host.NewScene("scene05");
+        UIManagerScript manager = Host.Make("UIManager").AddComponent<UIManagerScript>();
+        manager.NextScene("scene06");
+        Assert.Equal("scene06", Application.loadedLevelName);
+        Assert.Null(GameObject.Find("UIManager"));
+
+        manager = Host.Make("UIManager").AddComponent<UIManagerScript>();
+        manager.BackScene("scene05");
+        Assert.Equal("scene05", Application.loadedLevelName);
+
+        manager = Host.Make("UIManager").AddComponent<UIManagerScript>();
+        manager.SluttSpill();
+        Assert.Equal("00_language_menu", Application.loadedLevelName);
+        Assert.Null(GameObject.Find("UIManager"));
+    }
+}
