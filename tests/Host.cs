@@ -13,7 +13,7 @@ static class Host
     public static readonly Dictionary<string, GameObject> Made = new Dictionary<string, GameObject>();
     private static readonly System.IO.StringWriter errors = new System.IO.StringWriter();
     private static readonly List<AudioSource> watched = new List<AudioSource>();
-    private static readonly Dictionary<AudioSource, AudioClip> heard = new Dictionary<AudioSource, AudioClip>();
+    private static readonly Dictionary<AudioSource, KeyValuePair<AudioClip, float>> heard = new Dictionary<AudioSource, KeyValuePair<AudioClip, float>>();
 
     // Loads the level (which empties the scene), resets the game clock's speed and sets the language.
     public static void NewScene(string level, string language = "northsami")
@@ -66,6 +66,17 @@ static class Host
         return o;
     }
 
+    // A named clip for each AudioClip field, an Animator for each Animator field, a state name for each string field.
+    public static void Fill(MonoBehaviour script)
+    {
+        foreach (System.Reflection.FieldInfo field in script.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+        {
+            if (field.FieldType == typeof(AudioClip)) field.SetValue(script, Clip(field.Name));
+            else if (field.FieldType == typeof(Animator)) field.SetValue(script, Make(field.Name, typeof(Animator)).GetComponent<Animator>());
+            else if (field.FieldType == typeof(string)) field.SetValue(script, field.Name);
+        }
+    }
+
     public static ParticleSystem Nordlys(string name = "NordlysSystem")
     {
         return Make(name, typeof(ParticleSystem)).GetComponent<ParticleSystem>();
@@ -83,11 +94,11 @@ static class Host
             Application.RunFrame(frame);
             foreach (AudioSource source in watched)
             {
-                AudioClip last;
+                KeyValuePair<AudioClip, float> last;
                 heard.TryGetValue(source, out last);
                 AudioClip now = source && source.isPlaying ? source.clip : null;
-                if (now && !ReferenceEquals(now, last)) Played.Add(now.name);
-                heard[source] = now;
+                if (now && (!ReferenceEquals(now, last.Key) || source.time <= last.Value)) Played.Add(now.name);
+                heard[source] = new KeyValuePair<AudioClip, float>(now, source.time);
             }
         }
         string logged = errors.ToString();

@@ -33,12 +33,7 @@ public class NarrationTests
         GameObject voice = Host.Make("Voice");
         MonoBehaviour script = (MonoBehaviour)voice.AddComponent(type);
         Host.Watch(voice.GetComponent<AudioSource>());
-        foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            if (field.FieldType == typeof(AudioClip)) field.SetValue(script, Host.Clip(field.Name));
-            else if (field.FieldType == typeof(Animator)) field.SetValue(script, Host.Make(field.Name, typeof(Animator)).GetComponent<Animator>());
-            else if (field.FieldType == typeof(string)) field.SetValue(script, field.Name);
-        }
+        Host.Fill(script);
         Host.Run(16, 0.25f);
         return script;
     }

@@ -25,6 +25,12 @@ namespace UnityEngine
             get { return playing && clip && (loop || Engine.realTime < startedAt + clip.length); }
         }
 
+        // Seconds since the clip started playing.
+        public float time
+        {
+            get { return isPlaying ? (float)(Engine.realTime - startedAt) : 0; }
+        }
+
         public void Play()
         {
             playing = true;

@@ -38,7 +38,7 @@ namespace UnityEngine
             return (T)GetComponent(typeof(T));
         }
 
-        internal Component GetComponent(Type type)
+        public Component GetComponent(Type type)
         {
             return components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed);
         }
