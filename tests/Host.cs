@@ -29,8 +29,9 @@ static class Host
         watched.Clear();
         heard.Clear();
         UIManagerScript.languageFlag = language;
-        GameObject camera = new GameObject("Main Camera") { tag = "MainCamera" };
-        camera.AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+        GameObject camera = Make("Main Camera", typeof(Camera));
+        camera.tag = "MainCamera";
+        camera.transform.position = new Vector3(0, 0, -10);
     }
 
     public static AudioClip Clip(string name, float seconds = 1)
@@ -74,6 +75,7 @@ static class Host
             if (field.FieldType == typeof(AudioClip)) field.SetValue(script, Clip(field.Name));
             else if (field.FieldType == typeof(Animator)) field.SetValue(script, Make(field.Name, typeof(Animator)).GetComponent<Animator>());
             else if (field.FieldType == typeof(string)) field.SetValue(script, field.Name);
+            else if (field.FieldType == typeof(Sprite)) field.SetValue(script, new Sprite { name = field.Name });
         }
     }
 
