@@ -19,7 +19,6 @@ namespace UnityEngine
             Engine.objects.Add(this);
         }
 
-        public GameObject gameObject { get { return this; } }
         public Transform transform { get { return (Transform)components[0]; } }
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -43,7 +42,7 @@ namespace UnityEngine
             return components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed);
         }
 
-        // Adds the components that T requires first; a script gets Awake and OnEnable at once.
+        // Adds the components that T requires first; a script gets Awake at once.
         public T AddComponent<T>() where T : Component
         {
             return (T)AddComponent(typeof(T));
@@ -58,11 +57,7 @@ namespace UnityEngine
             component.gameObject = this;
             components.Add(component);
             MonoBehaviour script = component as MonoBehaviour;
-            if (script != null && activeSelf)
-            {
-                Engine.SendTo(script, "Awake", null);
-                Engine.SendTo(script, "OnEnable", null);
-            }
+            if (script != null && activeSelf) Engine.SendTo(script, "Awake", null);
             return component;
         }
 
@@ -73,8 +68,9 @@ namespace UnityEngine
             activeSelf = value;
             foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
             {
-                if (!value) Engine.StopCoroutines(script);
-                if (script.enabled) Engine.SendTo(script, value ? "OnEnable" : "OnDisable", null);
+                if (value) continue;
+                Engine.StopCoroutines(script);
+                if (script.enabled) Engine.SendTo(script, "OnDisable", null);
             }
         }
 

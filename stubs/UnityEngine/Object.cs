@@ -1,6 +1,5 @@
 // A plain stand-in for the Unity engine: UnityEngine.Object, with Destroy and Instantiate,
 // and the null and bool rules of Unity (a destroyed object equals null and is false).
-using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
@@ -23,7 +22,6 @@ namespace UnityEngine
         public static bool operator !=(Object a, Object b) { return !(a == b); }
         public override bool Equals(object other) { return this == other as Object; }
         public override int GetHashCode() { return base.GetHashCode(); }
-        public override string ToString() { return name; }
 
         public static void Destroy(Object obj) { Destroy(obj, 0); }
 
@@ -44,11 +42,7 @@ namespace UnityEngine
             GameObject clone = new GameObject(source.name + "(Clone)");
             clone.tag = source.tag;
             clone.components.Clear();
-            foreach (Component c in source.components.ToList())
-            {
-                Component copy = c.CloneFor(clone);
-                clone.components.Add(copy);
-            }
+            foreach (Component component in source.components) clone.components.Add(component.CloneFor(clone));
             foreach (MonoBehaviour script in clone.components.OfType<MonoBehaviour>().ToList())
                 Engine.SendTo(script, "Awake", null);
             return clone;
@@ -63,7 +57,6 @@ namespace UnityEngine
 
         public AudioSource audio { get { return gameObject.audio; } }
         public Renderer renderer { get { return gameObject.renderer; } }
-        public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
         public Rigidbody2D rigidbody2D { get { return gameObject.rigidbody2D; } }
         public ParticleSystem particleSystem { get { return gameObject.particleSystem; } }
 
@@ -88,8 +81,7 @@ namespace UnityEngine
             {
                 if (isEnabled == value) return;
                 isEnabled = value;
-                if (gameObject.activeSelf && this is MonoBehaviour)
-                    Engine.SendTo((MonoBehaviour)this, value ? "OnEnable" : "OnDisable", null);
+                if (!value && gameObject.activeSelf && this is MonoBehaviour) Engine.SendTo((MonoBehaviour)this, "OnDisable", null);
             }
         }
     }
