@@ -118,16 +118,9 @@ public class LassoTests
         Host.Played.Clear();
     }
 
-    static void Throw()
-    {
-        Input.SetMouseButton(0, true);
-        Host.Run(0.1f);
-        Input.SetMouseButton(0, false);
-    }
-
     static void Catch(string child)
     {
-        Throw();
+        Host.Press();
         Host.Run(0.3f);
         Host.Made[child + "FrontRig"].SendMessage("OnCollisionEnter", new Collision(lasso));
         Host.Run(0.1f);
@@ -137,7 +130,7 @@ public class LassoTests
     public void AllThreeChildrenSavedLoadsScene54()
     {
         NewScene();
-        Throw();
+        Host.Press();
         Assert.True(Host.Made["fatherHands"].Plays("scene53_father_hands_2"));
         Assert.Equal(new[] { "SoundEvent1" }, Host.Played);
         Assert.True(lasso.rigidbody.useGravity);
@@ -182,10 +175,10 @@ public class LassoTests
     public void AMissedThrowFallsAndIsResetAndNoSecondThrowWhileInTheAir()
     {
         NewScene();
-        Throw();
+        Host.Press();
         Host.Run(0.5f);
         Vector3 flying = lasso.rigidbody.velocity;
-        Throw();
+        Host.Press();
         Assert.Equal(new[] { "SoundEvent1" }, Host.Played);
         Assert.Equal(flying + Physics.gravity * 0.1f, lasso.rigidbody.velocity);
         Host.Run(2);
@@ -193,7 +186,7 @@ public class LassoTests
         Assert.Equal(Vector3.zero, lasso.rigidbody.velocity);
         Assert.False(lasso.rigidbody.useGravity);
         Assert.True(Host.Made["fatherHands"].Plays("scene53_father_hands_1"));
-        Throw();
+        Host.Press();
         Assert.Equal(new[] { "SoundEvent1", "SoundEvent1" }, Host.Played);
     }
 }

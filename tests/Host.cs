@@ -108,13 +108,19 @@ static class Host
         Assert.True(logged == "", "a script failed: " + logged);
     }
 
+    // Holds mouse button 0, which is also Fire1, for one frame and lets go.
+    public static void Press()
+    {
+        Input.SetMouseButton(0, true);
+        Run(0.1f);
+        Input.SetMouseButton(0, false);
+    }
+
     // Presses and lets go of the mouse over the object, one frame each, as a child's tap.
     public static void Tap(GameObject target)
     {
         Input.mousePosition = target.transform.position;
-        Input.SetMouseButton(0, true);
-        Run(0.1f);
-        Input.SetMouseButton(0, false);
+        Press();
         Run(0.1f);
     }
 

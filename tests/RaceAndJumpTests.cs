@@ -120,9 +120,7 @@ public class RaceAndJumpTests
         Assert.Equal(new Vector3(10, -7, -76), Clone("grouseObstacle").transform.position);
         Assert.NotEqual(0.25f, Scroll().x);
 
-        Input.SetMouseButton(0, true);
-        Host.Run(0.1f);
-        Input.SetMouseButton(0, false);
+        Host.Press();
         Assert.True(Host.Made["sledJorgen"].Plays("scene20_Anim_JorgenJump"));
         Host.Made["sledJorgen"].SendMessage("ShadowNParticel", "false");
         Assert.False(Host.Made["jorgenShadow"].GetComponent<Renderer>().enabled || Host.Made["sledJorgen"].particleSystem.enableEmission);
@@ -191,13 +189,6 @@ public class RaceAndJumpTests
         Host.Run(2);
     }
 
-    static void Jump()
-    {
-        Input.SetMouseButton(0, true);
-        Host.Run(0.1f);
-        Input.SetMouseButton(0, false);
-    }
-
     [Fact]
     public void NasteJumpsOverTenObstacles()
     {
@@ -209,7 +200,7 @@ public class RaceAndJumpTests
         Host.Run(1.1f);
         Assert.Equal(bush + new Vector3(-16.5f, 0, 0), Clone("bushesObstacle").transform.position);
         Assert.Equal(new Vector3(15, -4, -64), Clone("snowpileObstacle").transform.position);
-        Jump();
+        Host.Press();
         Assert.True(Host.Made["naste"].Plays("scene37_Anim_NasteJump"));
         Host.Made["naste"].SendMessage("ShadowNaste", "false");
         Assert.False(Host.Made["nasteShadow"].GetComponent<Renderer>().enabled);
@@ -236,13 +227,13 @@ public class RaceAndJumpTests
     public void NoJumpMidJumpAndNoScoreBelowZero()
     {
         NewJumpGame();
-        Jump();
-        Jump();
+        Host.Press();
+        Host.Press();
         Host.Run(0.5f);
-        Jump();
+        Host.Press();
         Assert.True(Host.Made["naste"].GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).normalizedTime > 0.5f);
         Host.Run(0.6f);
-        Jump();
+        Host.Press();
         Assert.True(Host.Made["naste"].GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).normalizedTime < 0.5f);
 
         Clone("bushesObstacle").SendMessage("OnCollisionExit2D", new Collision2D());
