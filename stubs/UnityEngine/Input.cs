@@ -79,8 +79,8 @@ namespace UnityEngine
         {
             get
             {
-                GameObject o = Engine.objects.FirstOrDefault(g => g.activeSelf && g.tag == "MainCamera" && g.GetComponent<Camera>());
-                return o != null ? o.GetComponent<Camera>() : null;
+                return Engine.objects.Where(g => g.activeSelf && g.tag == "MainCamera")
+                    .Select(g => g.GetComponent<Camera>()).FirstOrDefault(camera => camera);
             }
         }
 
