@@ -57,13 +57,13 @@ static class Host
     }
 
     // SoundEvents with playSoundEvent and its clips SoundEvent1 to SoundEvent8.
-    public static GameObject SoundEvents(string name = "SoundEvents")
+    public static GameObject SoundEvents(float seconds = 1)
     {
-        GameObject o = Make(name, typeof(AudioSource));
+        GameObject o = Make("SoundEvents", typeof(AudioSource));
         Watch(o.GetComponent<AudioSource>());
         playSoundEvent events = o.AddComponent<playSoundEvent>();
         foreach (System.Reflection.FieldInfo field in typeof(playSoundEvent).GetFields())
-            field.SetValue(events, Clip(field.Name));
+            field.SetValue(events, Clip(field.Name, seconds));
         return o;
     }
 
@@ -79,9 +79,9 @@ static class Host
         }
     }
 
-    public static ParticleSystem Nordlys(string name = "NordlysSystem")
+    public static ParticleSystem Nordlys()
     {
-        return Make(name, typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+        return Make("NordlysSystem", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
     }
 
     public static void Watch(AudioSource source)

@@ -15,11 +15,9 @@ public class TapTests
     static void NewScene(float soundSeconds = 1)
     {
         Host.NewScene("scene01");
-        Host.SoundEvents();
+        Host.SoundEvents(soundSeconds);
         Host.Nordlys();
         Host.Watch(Host.Make("Voice", typeof(AudioSource)).GetComponent<AudioSource>());
-        foreach (System.Reflection.FieldInfo field in typeof(playSoundEvent).GetFields())
-            field.SetValue(Host.Made["SoundEvents"].GetComponent<playSoundEvent>(), Host.Clip(field.Name, soundSeconds));
     }
 
     static void Tap(string name)
@@ -252,7 +250,8 @@ public class TapTests
         Host.Make("touchSun", typeof(touchSun));
         Tap("Stone");
         Input.mousePosition = new Vector3(50, 50, 0);
-        Tap("SoundEvents");
+        Host.Press();
+        Host.Run(0.1f);
         Assert.True(Host.Made["NasteFrontRig"].Plays(""));
         Assert.Empty(Host.Played);
     }
