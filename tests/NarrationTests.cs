@@ -103,7 +103,7 @@ public class NarrationTests
         {
             RunScene(typeof(playSoundScene59), language);
             bool[] shown = credits.Select(name => Host.Made[name].activeSelf).ToArray();
-            Assert.Equal(credits.Select(name => language == "southsami" || name.ToLower().Contains(language)), shown);
+            Assert.Equal(credits.Select(name => name.ToLower().Contains(language == "southsami" ? "norwegian" : language)), shown);
             foreach (Type type in NarratedClasses().Where(t => t.Name != "playSoundScene59"))
             {
                 RunScene(type, language);

@@ -27,7 +27,7 @@ public class playSoundScene59 : MonoBehaviour {
 	}
 	
 	IEnumerator playEngineSound(){
-		if(UIManagerScript.languageFlag == "norwegian") {
+		if(UIManagerScript.languageFlag == "norwegian" || UIManagerScript.languageFlag == "southsami") {
 		GameObject.Find ("CreditsNorthsami").SetActive(false);
 		GameObject.Find ("CreditsLulesami").SetActive(false);
 		
