@@ -24,7 +24,6 @@ public class triggerCollision : MonoBehaviour
 		if (GetComponent<Animator>())
 		{
 		GetComponent<Animator>().Play("grouse_Anim_Fly");
-		GetComponent<AudioSource>();
         audio.Play(); 
 		}
 		
@@ -70,7 +69,6 @@ public class triggerCollision : MonoBehaviour
 			if (GetComponent<Animator>())
 			{
 			GetComponent<Animator>().Play("grouse_Anim_Fly");
-			GetComponent<AudioSource>();
 	        audio.Play(); // play the sound associated with the trigger
 			}
 			}
@@ -108,7 +106,6 @@ public class triggerCollision : MonoBehaviour
 			if (GetComponent<Animator>())
 			{
 			GetComponent<Animator>().Play("grouse_Anim_Fly");
-			GetComponent<AudioSource>();
 	        audio.Play(); // play the sound associated with the trigger
 			}
 			}

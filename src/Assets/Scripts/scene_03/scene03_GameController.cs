@@ -19,7 +19,7 @@ public class scene03_GameController : MonoBehaviour {
 				if (hit.transform.gameObject.tag == "scene03Naste")
 				{
 
-					GameObject.Find ("NasteFrontRig").GetComponent<Animator>().GetComponent<Animator>().Play ("scene03_naste_2");
+					GameObject.Find ("NasteFrontRig").GetComponent<Animator>().Play ("scene03_naste_2");
 				}
 			}
 		}
