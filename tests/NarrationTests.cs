@@ -96,6 +96,20 @@ public class NarrationTests
     }
 
     [Fact]
+    public void Scene52BlinksWhenItsSoundEventEndsNotAfterTheVoiceClipsLengthAgain()
+    {
+        Host.NewScene("playSoundScene52");
+        Host.Nordlys();
+        Host.SoundEvents(3);
+        playSoundScene52 script = Host.Make("Voice").AddComponent<playSoundScene52>();
+        Host.Fill(script);
+        Host.Run(3.5f);
+        Assert.False(script.myAnimator.Plays("buttonForwardBlinkAnimation"));
+        Host.Run(1);
+        Assert.True(script.myAnimator.Plays("buttonForwardBlinkAnimation"));
+    }
+
+    [Fact]
     public void EachLanguagePicksItsOwnClips()
     {
         string[] credits = { "CreditsNorwegian", "CreditsNorthsami", "CreditsLulesami" };

@@ -50,7 +50,7 @@ public class playSoundScene52: MonoBehaviour {
 		GameObject.Find("NordlysSystem").GetComponent<ParticleSystem>().particleSystem.playbackSpeed=12;
 		GameObject.Find("NordlysSystem").GetComponent<ParticleSystem>().particleSystem.gravityModifier=0.1f;
 		
-		yield return new WaitForSeconds (audio.clip.length);
+		yield return new WaitForSeconds (newAudio.clip.length);
 
 		myAnimator.Play("buttonForwardBlinkAnimation");
 	}
