@@ -104,9 +104,9 @@ public class NarrationTests
         playSoundScene52 script = Host.Make("Voice").AddComponent<playSoundScene52>();
         Host.Fill(script);
         Host.Run(3.5f);
-        Assert.False(script.myAnimator.Plays("buttonForwardBlinkAnimation"));
+        Assert.False(Host.Blinks(script.myAnimator.gameObject));
         Host.Run(1);
-        Assert.True(script.myAnimator.Plays("buttonForwardBlinkAnimation"));
+        Assert.True(Host.Blinks(script.myAnimator.gameObject));
     }
 
     [Fact]
